@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using FenmeDex.Properties;
+using System;
+
+namespace FenmeDex.Commands
+{
+    class cmd_type
+    {
+        private Terminal frm = Terminal.Instance;
+        /// <summary>
+        /// Each argument is a file path, and the files are printed in the order given. A bad path
+        /// prints an error line and the loop moves on to the next one.
+        /// </summary>
+        public void Main(List<string> args)
+        {
+            // For each loop
+            foreach (string item in args)
+                {
+                    // Does the file exist?
+                    if (File.Exists(item.ToString()))
+                    {
+                        // Store Contents of the File
+                        String[] Contents = File.ReadAllLines(item.ToString());
+                        // Print the Location of the File
+                        Terminal.WriteLine(Environment.NewLine + "Content of: " + item.ToString());
+                        // Create the result builder
+                        StringBuilder builder1 = new StringBuilder();
+                        // For each content in the loop
+                        foreach (var cont in Contents)
+                        {
+                            // Take all the data
+                            builder1.AppendLine(cont.ToString());
+                        }
+                            // Adds a blank line after the file, so several printed files are kept
+                            // apart. An empty file prints only this blank line under its header.
+                            builder1.AppendLine(string.Empty);
+                        // Create a new data for data
+                        string result1 = builder1.ToString();
+                        // Print the data
+                        Terminal.Write(result1);
+                    }
+                    // If the file is not found then
+                    else
+                    {
+                        // Output an error
+                        Terminal.WriteLine("Invaild file: " + item.ToString() + Environment.NewLine, Settings.Default.Terminal_ErrorForeColor);
+                    }
+                }
+            }
+        
+
+        /// <summary>
+        /// Called when no file path is given.
+        /// </summary>
+        public void Main()
+        {
+            Terminal.WriteLine("Invaild amount of arguments." + Environment.NewLine, Settings.Default.Terminal_ErrorForeColor);
+        }
+    }
+}
