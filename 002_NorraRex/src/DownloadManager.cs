@@ -40,12 +40,8 @@ namespace NorraRex
         }
         void ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            // The total is captured only on an event after 100% has already been printed, so the
-            // completion message reports zero if that never happens.
-            if (lastProcent == 100)
-            {
-                totalBytesToReceive = e.TotalBytesToReceive;
-            }
+            // The total is kept for the completion message.
+            totalBytesToReceive = e.TotalBytesToReceive;
 
             // Prints only when the whole percentage changes, so the console gets at most one line
             // per percent step.

@@ -15,9 +15,9 @@ namespace FenmeDex
         [STAThread]
         static void Main(string[] args)
         {
-            // SetProcessDPIAware exists only from Windows Vista (major version 6) onward, so it is
-            // skipped on older systems.
-            if (Environment.OSVersion.Version.Major >= 6)
+            // SetProcessDPIAware exists only on Windows from Vista (major version 6) onward, so it is
+            // skipped on older and other systems.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
                 SetProcessDPIAware();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Text;
 
@@ -12,13 +13,15 @@ namespace FenmeDex.Commands
             // The output is only written when at least one argument is given.
             if(args.ElementAtOrDefault(0) != null)
             {
-                // Each argument prints the same two fixed lines, and the argument itself is not
-                // used.
+                // Each argument is an image name, as taskkill /IM takes it; its running processes
+                // are printed with their IDs, one a line.
                 foreach (var arg in args)
                 {
                    StringBuilder builder = new StringBuilder();
-                   builder.AppendLine("Add This Comment");
-                   builder.AppendLine("Then add this comment");
+                   foreach (Process p in Process.GetProcessesByName(arg))
+                   {
+                       builder.AppendLine(p.ProcessName + " " + p.Id);
+                   }
                    string result = builder.ToString();
                    Terminal.WriteLine(result);
                 }

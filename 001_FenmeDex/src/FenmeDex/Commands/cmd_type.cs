@@ -39,7 +39,7 @@ namespace FenmeDex.Commands
                         // Create a new data for data
                         string result1 = builder1.ToString();
                         // Print the data
-                        Terminal.Write(result1);
+                        Terminal.WriteLine(result1);
                     }
                     // If the file is not found then
                     else
