@@ -159,17 +159,16 @@ namespace FenmeDex.Tests
                 Settings.Default.Reload();
                 Assert.False(Settings.Default.Terminal_WordWrap);
                 Assert.False(Window.Open().WordWrap);
+                // Values left at their defaults are saved too
                 Assert.Equal(Color.FromArgb(204, 204, 204), Settings.Default.Terminal_TextColor);
 
                 // Terminal > Preferences, cancelled
-                var form = (frmTestLayout)window.FindForm();
-                var menu = form.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Terminal");
                 Window.WhenOpen<frmSettings>(f =>
                 {
                     Settings.Default.Terminal_WordWrap = true;
                     f.CancelButton.PerformClick();
                 });
-                menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Preference&s").PerformClick();
+                Window.ClickTerminalMenu(window, "Preference&s");
                 Assert.False(Settings.Default.Terminal_WordWrap);
             }
             finally
@@ -181,23 +180,20 @@ namespace FenmeDex.Tests
         [Fact]
         public void AboutOpensFromTheTerminalMenu()
         {
-            var form = (frmTestLayout)Window.Open().FindForm();
-            var menu = form.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Terminal");
             string shown = null;
             Window.WhenOpen<frmAbout>(f =>
             {
                 shown = f.Controls.OfType<Label>().Single().Text;
                 f.AcceptButton.PerformClick();
             });
-            menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "About").PerformClick();
+            Window.ClickTerminalMenu(Window.Open(), "About");
             Assert.StartsWith("FenmeDex ", shown);
         }
 
         [Fact]
         public void AutocompleteOffersTheCommandNames()
         {
-            var form = (frmTestLayout)Window.Open().FindForm();
-            Assert.Equal(new[] { "taskkill", "tasklist", "time", "type" }, form.GetAutoCompleteMenu().Items.OrderBy(i => i));
+            Assert.Equal(new[] { "taskkill", "tasklist", "time", "type" }, new frmTestLayout().GetAutoCompleteMenu().Items.OrderBy(i => i));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using FenmeDex;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -46,6 +45,13 @@ namespace FenmeDex.Tests
             var e = new KeyEventArgs(key);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { e });
             return e.Handled;
+        }
+
+        // Clicks an entry of the window's Terminal menu.
+        public static void ClickTerminalMenu(RichTextBox window, string text)
+        {
+            var menu = window.FindForm().Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Terminal");
+            menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
         }
 
         // Runs act on the dialog of type T once its modal loop is idle.

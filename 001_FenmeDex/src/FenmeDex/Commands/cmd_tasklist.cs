@@ -14,7 +14,7 @@ namespace FenmeDex.Commands
             if(args.ElementAtOrDefault(0) != null)
             {
                 // Each argument is an image name, as taskkill /IM takes it; its running processes
-                // are printed with their IDs, one a line.
+                // are printed with their IDs, one per line.
                 foreach (var arg in args)
                 {
                    StringBuilder builder = new StringBuilder();
