@@ -2,21 +2,15 @@ using System.Windows.Forms;
 
 namespace FenmeDex
 {
+    /// <summary>
+    /// About: the program's name and version.
+    /// </summary>
     public class frmAbout : Form
     {
-        private System.ComponentModel.IContainer components = null;
         public frmAbout()
         {
             InitializeComponent();
             this.lbl_Name.Text = Application.ProductName + " " + Application.ProductVersion;
-        }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code

@@ -8,7 +8,6 @@ namespace FenmeDex
     /// </summary>
     public class frmSettings : Form
     {
-        private System.ComponentModel.IContainer components = null;
         public frmSettings()
         {
             InitializeComponent();
@@ -31,14 +30,6 @@ namespace FenmeDex
             {
                 Properties.Settings.Default.Reload();
             }
-        }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
