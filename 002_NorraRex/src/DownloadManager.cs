@@ -32,6 +32,8 @@ namespace NorraRex
                 else
                 {
                     Console.WriteLine("Invaild extension in second argument.");
+                    // No download starts, so nothing else ends the process.
+                    Environment.Exit(0);
                 }
             }
 
@@ -57,6 +59,10 @@ namespace NorraRex
             {
                 Console.WriteLine("Status: File transfer canceled.");
 
+            }
+            else if (e.Error != null)
+            {
+                Console.WriteLine("Status: File transfer failed: " + e.Error.Message);
             }
             else
             {

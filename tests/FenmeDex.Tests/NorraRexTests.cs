@@ -37,7 +37,7 @@ namespace FenmeDex.Tests
         }
 
         // Starts a program of the test folder and returns what it wrote; one that has not ended
-        // after the given seconds is killed.
+        // after the given seconds is killed and fails the test.
         private static string Run(string program, string arguments, int seconds)
         {
             var info = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program), arguments) { UseShellExecute = false, RedirectStandardOutput = true };
@@ -47,6 +47,7 @@ namespace FenmeDex.Tests
                 if (!process.WaitForExit(seconds * 1000))
                 {
                     process.Kill();
+                    Assert.Fail(program + " " + arguments + " did not end: " + output.Result);
                 }
                 return output.Result;
             }
@@ -60,14 +61,16 @@ namespace FenmeDex.Tests
             Assert.Contains("100% 300000 bytes received out of: 300000", printed);
             Assert.Contains("Status: File transfer successful, transferred 300000 bytes.", printed);
             Assert.Equal(300000, new FileInfo(file).Length);
+
+            // A refused connection
+            Assert.Contains("Status: File transfer failed: ", Run("NorraRex.exe", "http://127.0.0.1:1/file.bin " + file, 30));
         }
 
         [Fact]
         public void WrongArgumentsPrintTheirLines()
         {
             Assert.Equal("Invaild amount of arguments." + Environment.NewLine, Run("NorraRex.exe", "http://127.0.0.1/", 30));
-            // The download window stays open after this line
-            Assert.Equal("Invaild extension in second argument." + Environment.NewLine, Run("NorraRex.exe", "http://127.0.0.1/ noextension", 3));
+            Assert.Equal("Invaild extension in second argument." + Environment.NewLine, Run("NorraRex.exe", "http://127.0.0.1/ noextension", 30));
         }
 
         [Fact]
@@ -78,6 +81,12 @@ namespace FenmeDex.Tests
             string printed = Run("FenmeDex.Tests.exe", "\"norrarex " + Serve(Encoding.ASCII.GetBytes("hello world")) + " " + file + "\"", 30);
             Assert.Contains("Status: File transfer successful, transferred 11 bytes.", printed);
             Assert.Equal("hello world", File.ReadAllText(file));
+
+            // A program that fills its error pipe before it writes its output
+            string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Commands", "fenmedexerrors");
+            File.WriteAllText(program, "#!/bin/sh\nhead -c 100000 /dev/zero >&2\necho output\n");
+            Process.Start("chmod", "+x " + program).WaitForExit();
+            Assert.Contains("output", Run("FenmeDex.Tests.exe", "fenmedexerrors", 30));
         }
     }
 }

@@ -43,6 +43,10 @@ namespace FenmeDex.Tests
             parser.Parse("type \"a b\" c");
             Assert.Equal("type", parser.getCmd());
             Assert.Equal(new List<string> { "a b", "c" }, parser.getArgs());
+
+            // A line of quotes alone holds no command
+            parser.Parse("\"\"");
+            Assert.Equal(string.Empty, parser.getCmd());
         }
 
         [Fact]

@@ -45,10 +45,12 @@ namespace FenmeDex
             {
                 clearArgBuffer();
             }
-            // Throws ArgumentOutOfRangeException when no token was produced, such as input made
-            // only of spaces, because args is then empty.
-            cmd = args[0];
-            args.RemoveAt(0);
+            // With no token, such as input made only of quotes, cmd stays empty.
+            if (args.Count > 0)
+            {
+                cmd = args[0];
+                args.RemoveAt(0);
+            }
         }
         private void addToArgBuffer(Char Char)
         {

@@ -177,6 +177,7 @@ namespace FenmeDex
             {
                 frmSettings f = new frmSettings();
                 f.ShowDialog();
+                f.Dispose();
             }
             else if (e.KeyCode == Keys.Return)
             {
@@ -192,8 +193,7 @@ namespace FenmeDex
                     _userinput = string.Empty;
                 }
 
-                // Empty input leaves _arguments from the previous command in place and tries to
-                // create a class named with just the prefix.
+                // Empty input runs nothing.
                 if (!String.IsNullOrEmpty(_userinput))
                 {
                     parser.Parse(_userinput);
@@ -203,6 +203,7 @@ namespace FenmeDex
                 else
                 {
                     _cmd = string.Empty;
+                    return;
                 }
 
                 try
@@ -253,14 +254,20 @@ namespace FenmeDex
 
                         proc.Start();
 
-                        // Both pipes are drained before WaitForExit; only output is written to the
-                        // terminal.
+                        // Both pipes are drained before WaitForExit, the error pipe on its own task so
+                        // that a child filling it cannot block; error text follows the output in the
+                        // error colour.
+                        var error = proc.StandardError.ReadToEndAsync();
                         string output = proc.StandardOutput.ReadToEnd();
-                        string error = proc.StandardError.ReadToEnd();
                         proc.WaitForExit();
 
                         Beep(1500, 100);
                         Write(output);
+                        if (error.Result != string.Empty)
+                        {
+                            Write(error.Result, Properties.Settings.Default.Terminal_ErrorForeColor);
+                        }
+                        proc.Dispose();
                     }
                     catch
                     {

@@ -50,6 +50,7 @@ namespace FenmeDex
         {
             var f = new frmSettings();
             f.ShowDialog();
+            f.Dispose();
         }
         private void ToolStripMenuItem_ShowTaskManager_Click(object sender, EventArgs e)
         {
@@ -59,6 +60,7 @@ namespace FenmeDex
         {
             var f = new frmAbout();
             f.ShowDialog();
+            f.Dispose();
         }
         /// <summary>
         /// Clean up any resources being used.

@@ -34,6 +34,13 @@ namespace IWshRuntimeLibrary
         }
 
         /// <summary>
+        /// Each _VtblGap method holds the vtable slots of the undeclared members that stand between
+        /// two declared ones, so calls through this dual interface reach the right methods. The
+        /// number after the underscore counts the slots: here the get and set of Arguments.
+        /// </summary>
+        void _VtblGap1_2();
+
+        /// <summary>
         /// The BStr marshalling on each getter and setter matches the COM BSTR string type.
         /// </summary>
         [DispId(1001)]
@@ -81,6 +88,9 @@ namespace IWshRuntimeLibrary
 
         }
 
+        // RelativePath, which can only be set
+        void _VtblGap2_1();
+
 
         /// <summary>
         /// TargetPath uses DispId 1005 and WorkingDirectory uses 1007. The gaps in the numbering
@@ -100,6 +110,9 @@ namespace IWshRuntimeLibrary
             set;
         }
 
+        // WindowStyle
+        void _VtblGap3_2();
+
         [DispId(1007)]
         string WorkingDirectory
         {
@@ -113,6 +126,9 @@ namespace IWshRuntimeLibrary
             [param: MarshalAs(UnmanagedType.BStr)]
             set;
         }
+
+        // Load
+        void _VtblGap4_1();
 
         /// <summary>
         /// Nothing is written to disk until Save is called, so property changes alone are lost.

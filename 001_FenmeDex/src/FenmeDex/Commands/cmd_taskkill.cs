@@ -29,6 +29,7 @@ namespace FenmeDex.Commands
                                 // ID, which is the only failure caught here.
                                 Process process = Process.GetProcessById(PID);
                                 process.Kill();
+                                process.Dispose();
                                 Terminal.WriteLine("The process '" + args[0] + "' was killed." + Environment.NewLine + Environment.NewLine);
                             }
                             catch (ArgumentException)
@@ -46,15 +47,19 @@ namespace FenmeDex.Commands
                         try
                         {
                             // The image name is matched without the ".exe" extension. If nothing
-                            // matches, the array is empty and nothing is printed, so the catch
-                            // below does not report a missing process.
+                            // matches, the catch below reports the missing process.
                             Process[] procByimage = Process.GetProcessesByName(args[0]);
+                            if (procByimage.Length == 0)
+                            {
+                                throw new ArgumentException();
+                            }
                             // Every process with this name is killed in turn, and each one writes
                             // its own line.
                             foreach (Process p in procByimage)
                             {
                                 p.Kill();
                                 Terminal.WriteLine("The process '" + p.ProcessName + "' was killed." + Environment.NewLine + Environment.NewLine);
+                                p.Dispose();
                             }
                         }
                         catch (ArgumentException)
@@ -85,6 +90,7 @@ namespace FenmeDex.Commands
                     {
                         Process process = Process.GetProcessById(PID);
                         process.Kill();
+                        process.Dispose();
                         Terminal.WriteLine("The process '" + args[0] + "' was killed." + Environment.NewLine + Environment.NewLine);
                     }
                     catch (ArgumentException)

@@ -21,6 +21,7 @@ namespace FenmeDex.Commands
                    foreach (Process p in Process.GetProcessesByName(arg))
                    {
                        builder.AppendLine(p.ProcessName + " " + p.Id);
+                       p.Dispose();
                    }
                    string result = builder.ToString();
                    Terminal.WriteLine(result);
