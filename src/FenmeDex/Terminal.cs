@@ -144,14 +144,14 @@ namespace FenmeDex
         /// </summary>
         private static void AppendText(RichTextBox Window, string Message, Color ForeColor, Color BackColor, bool ReadOnly = true, FontStyle FontStyle = FontStyle.Regular)
         {
-            int _firstLength = Window.TextLength;
+            int firstLength = Window.TextLength;
 
             Window.AppendText(Message);
-            int _lastLength = Window.TextLength;
+            int lastLength = Window.TextLength;
 
             // The selection covers exactly the newly appended characters, so styling never touches
             // earlier text.
-            Window.Select(_firstLength, _lastLength - _firstLength);
+            Window.Select(firstLength, lastLength - firstLength);
             Window.SelectionFont = new Font(Window.Font, FontStyle);
             Window.SelectionColor = ForeColor;
             Window.SelectionBackColor = BackColor;

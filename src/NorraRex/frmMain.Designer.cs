@@ -37,7 +37,7 @@ namespace NorraRex
             this.ClientSize = new System.Drawing.Size(208, 35);
             this.Name = "frmMain";
             this.Text = "Download in Progress";
-            this.Load += new System.EventHandler(this.Frmmain_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.ResumeLayout(false);
 
         }

@@ -12,7 +12,7 @@ namespace NorraRex
 
         }
 
-        private void Frmmain_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
            
         }

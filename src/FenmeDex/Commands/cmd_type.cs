@@ -26,20 +26,20 @@ namespace FenmeDex.Commands
                         // Print the Location of the File
                         Terminal.WriteLine(Environment.NewLine + "Content of: " + item.ToString());
                         // Create the result builder
-                        StringBuilder builder1 = new StringBuilder();
+                        StringBuilder builder = new StringBuilder();
                         // For each content in the loop
                         foreach (var cont in Contents)
                         {
                             // Take all the data
-                            builder1.AppendLine(cont.ToString());
+                            builder.AppendLine(cont.ToString());
                         }
                             // Adds a blank line after the file, so several printed files are kept
                             // apart. An empty file prints only this blank line under its header.
-                            builder1.AppendLine(string.Empty);
+                            builder.AppendLine(string.Empty);
                         // Create a new data for data
-                        string result1 = builder1.ToString();
+                        string result = builder.ToString();
                         // Print the data
-                        Terminal.WriteLine(result1);
+                        Terminal.WriteLine(result);
                     }
                     // If the file is not found then
                     else
