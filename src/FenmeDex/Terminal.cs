@@ -71,61 +71,52 @@ namespace FenmeDex
         /// </summary>
         public static void WriteLine(string Message)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(),Environment.NewLine + Message, Properties.Settings.Default.Terminal_CommandTextColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length,0);
+            AppendText(Instance.GetCurrentTerminal(),Environment.NewLine + Message, Properties.Settings.Default.Terminal_CommandTextColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length,0);
         }
         public static void WriteLine(string Message, Color ForeColor)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Environment.NewLine + Message, ForeColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Environment.NewLine + Message, ForeColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
         public static void WriteLine(string Message, Color ForeColor, Color BackColor)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Environment.NewLine + Message, ForeColor, BackColor);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Environment.NewLine + Message, ForeColor, BackColor);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
         public static void WriteLine(string Message, Color ForeColor, Color BackColor, FontStyle FontStyle)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Environment.NewLine + Message, ForeColor, BackColor,true, FontStyle);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Environment.NewLine + Message, ForeColor, BackColor,true, FontStyle);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
 
 
 
         public static void Write(string Message)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Message, Properties.Settings.Default.Terminal_CommandTextColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Message, Properties.Settings.Default.Terminal_CommandTextColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
         public static void Write(string Message, Color ForeColor)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Message, ForeColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Message, ForeColor, Properties.Settings.Default.Terminal_CommandBackgroundColor);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
         public static void Write(string Message, Color ForeColor, Color BackColor)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Message, ForeColor, BackColor);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Message, ForeColor, BackColor);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
         public static void Write(string Message, Color ForeColor, Color BackColor, FontStyle FontStyle)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Message, ForeColor, BackColor,true, FontStyle);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Message, ForeColor, BackColor,true, FontStyle);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
 
         public static void Print(string Message)
         {
-            var instance = Instance;
-            AppendText(instance.GetCurrentTerminal(), Message, Properties.Settings.Default.Terminal_CommandTextColor, Properties.Settings.Default.Terminal_CommandBackgroundColor,false);
-            instance.GetCurrentTerminal().Select(instance.GetCurrentTerminal().Text.Length, 0);
+            AppendText(Instance.GetCurrentTerminal(), Message, Properties.Settings.Default.Terminal_CommandTextColor, Properties.Settings.Default.Terminal_CommandBackgroundColor,false);
+            Instance.GetCurrentTerminal().Select(Instance.GetCurrentTerminal().Text.Length, 0);
         }
 
         public static void Beep(int frequency, int duration) //Wrappers for console methods
@@ -162,9 +153,8 @@ namespace FenmeDex
 
         public static void Clear()
         {
-            var instance = Instance;
             // ResetText also removes the protection on earlier output, because all text is gone.
-            instance._currentWindow.ResetText();
+            Instance._currentWindow.ResetText();
         }
 
 
@@ -211,19 +201,17 @@ namespace FenmeDex
                     // An unmatched name makes CreateInstance return null, so the dynamic Main call
                     // throws RuntimeBinderException, which falls through to the external-program
                     // path below.
-                    var safeUserInput = "FenmeDex.Commands.cmd_" + _cmd.ToLower();
-                    var obj = Assembly.GetExecutingAssembly().CreateInstance(safeUserInput);
+                    var className = "FenmeDex.Commands.cmd_" + _cmd.ToLower();
+                    dynamic obj = Assembly.GetExecutingAssembly().CreateInstance(className);
                     // With no arguments the parameterless Main overload is called, so command
                     // classes need both overloads to accept either form.
                     if (_arguments.Any())
                     {
-                        dynamic dynObject = obj;
-                        dynObject.Main(_arguments);
+                        obj.Main(_arguments);
                     }
                     else
                     {
-                        dynamic dynObject = obj;
-                        dynObject.Main();
+                        obj.Main();
                     }
                 }
                 catch (Microsoft.CSharp.RuntimeBinder.RuntimeBinderException)
