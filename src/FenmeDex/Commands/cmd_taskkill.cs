@@ -21,7 +21,7 @@ namespace FenmeDex.Commands
                         int PID;
                         // Only the first argument is read as the ID, so "1234 /pid" works but
                         // "/pid 1234" fails to parse and reports '/pid' as an invalid PID.
-                        if (int.TryParse(args[0].ToString(), out PID))
+                        if (int.TryParse(args[0], out PID))
                         {
                             try
                             {
@@ -84,7 +84,7 @@ namespace FenmeDex.Commands
                 // With a single argument the value is always treated as a PID, so a name only
                 // works together with /IM.
                 int PID;
-                if(int.TryParse(args[0].ToString(), out PID))
+                if(int.TryParse(args[0], out PID))
                 {
                     try
                     {

@@ -19,19 +19,19 @@ namespace FenmeDex.Commands
             foreach (string item in args)
                 {
                     // Does the file exist?
-                    if (File.Exists(item.ToString()))
+                    if (File.Exists(item))
                     {
                         // Store Contents of the File
-                        String[] Contents = File.ReadAllLines(item.ToString());
+                        String[] Contents = File.ReadAllLines(item);
                         // Print the Location of the File
-                        Terminal.WriteLine(Environment.NewLine + "Content of: " + item.ToString());
+                        Terminal.WriteLine(Environment.NewLine + "Content of: " + item);
                         // Create the result builder
                         StringBuilder builder = new StringBuilder();
                         // For each content in the loop
                         foreach (var cont in Contents)
                         {
                             // Take all the data
-                            builder.AppendLine(cont.ToString());
+                            builder.AppendLine(cont);
                         }
                             // Adds a blank line after the file, so several printed files are kept
                             // apart. An empty file prints only this blank line under its header.
@@ -45,7 +45,7 @@ namespace FenmeDex.Commands
                     else
                     {
                         // Output an error
-                        Terminal.WriteLine("Invaild file: " + item.ToString() + Environment.NewLine, Settings.Default.Terminal_ErrorForeColor);
+                        Terminal.WriteLine("Invaild file: " + item + Environment.NewLine, Settings.Default.Terminal_ErrorForeColor);
                     }
                 }
             }
